@@ -201,7 +201,7 @@ namespace RendaVik
         public static int GetDPIScaleLevel(Control contorl)
         {
             // Levels: 0-143 dpi gives 1, 144-191 gives 2, and 192 and up gives 3.
-            int iDPI = contorl.DeviceDpi;
+            int iDPI = GetDPI(contorl);
 
             if (iDPI <= 96)
             {
@@ -221,9 +221,17 @@ namespace RendaVik
             }
         }
 
+        private static int GetDPI(Control contorl)
+        {
+            using (var g = contorl.CreateGraphics())
+            {
+                return (int)g.DpiX;
+            }
+        }
+
         public static double GetDPIScaleRatio(Control contorl)
         {
-            int iDPI = contorl.DeviceDpi;
+            int iDPI = GetDPI(contorl);
             // 144 dpi gives 1.5.
             double scale = iDPI * 1.0 / 96;
             return scale;
@@ -613,23 +621,23 @@ namespace RendaVik
 
         public static string GetPathInFullFilename(string full_filename)
         {
-            // Only backslash counts as a separator. With none, the path is "" and
+            // Backslash and slash both count as separators. With none, the path is "" and
             // GetFilenameInFullFilename returns the whole string.
-            int index = full_filename.LastIndexOf("\\");
+            int index = full_filename.LastIndexOfAny(new char[] { '\\', '/' });
 
             return full_filename.Substring(0, index + 1);
         }
 
         public static string GetFilenameInFullFilename(string full_filename)
         {
-            int index = full_filename.LastIndexOf("\\");
+            int index = full_filename.LastIndexOfAny(new char[] { '\\', '/' });
 
             return full_filename.Substring(index + 1);
         }
 
         public static string GetLastFolderInFullPath(string full_path)
         {
-            int index = full_path.LastIndexOf("\\");
+            int index = full_path.LastIndexOfAny(new char[] { '\\', '/' });
 
 
             return full_path.Substring(index + 1);
@@ -715,9 +723,12 @@ namespace RendaVik
 
         public static string GetFilenameWithoutExtInFilename(string filename)
         {
-            // A name without a dot makes Substring(0, -1) throw. GetDuplicateFilename inherits
-            // this.
+            // A name without a dot is its own name without extension.
             int index = filename.LastIndexOf(".");
+            if (index < 0)
+            {
+                return filename;
+            }
 
             return filename.Substring(0, index);
         }

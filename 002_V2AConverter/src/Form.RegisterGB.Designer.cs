@@ -263,7 +263,6 @@ namespace V2AConverter
             this.MinimizeBox = false;
             this.Name = "FormRegisterGB";
             this.Load += new System.EventHandler(this.FormRegisterGB_Load);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormRegisterGB_DpiChanged);
             this.groupBoxTalk.ResumeLayout(false);
             this.groupBoxBuyNow.ResumeLayout(false);
             this.tabControlRegistration.ResumeLayout(false);

@@ -327,7 +327,7 @@ namespace V2AConverter
 
         /// <summary>
         /// Reapplies images and column widths for the current DPI. Widths are logical pixels
-        /// converted with LogicalToDeviceUnits, so 150 becomes 300 at 200 percent.
+        /// scaled by GetDPIScaleRatio, so 150 becomes 300 at 200 percent.
         /// </summary>
         private void ReloadUI()
         {
@@ -337,10 +337,11 @@ namespace V2AConverter
             this.SetToolboxImages(scale_level);
             this.SetContextMenuHistroyImages(scale_level);
 
-            this.columnHeaderFile.Width = LogicalToDeviceUnits(150);
-            this.columnHeaderDuration.Width = LogicalToDeviceUnits(85);
-            this.columnHeaderCutAndCrop.Width = LogicalToDeviceUnits(110);
-            this.columnHeaderInfo.Width = LogicalToDeviceUnits(116);
+            double dpi_scale_ratio = CGTCommon3.GetDPIScaleRatio(this);
+            this.columnHeaderFile.Width = (int)(150 * dpi_scale_ratio);
+            this.columnHeaderDuration.Width = (int)(85 * dpi_scale_ratio);
+            this.columnHeaderCutAndCrop.Width = (int)(110 * dpi_scale_ratio);
+            this.columnHeaderInfo.Width = (int)(116 * dpi_scale_ratio);
         }
 
         /// <summary>
@@ -1583,6 +1584,8 @@ namespace V2AConverter
 
         private async void ActionStopConvert()
         {
+            _bIsUserCanncel = true;
+
             if(_instanceConverting != null)
             {
                 await StopConvertVideoAsync(_instanceConverting);

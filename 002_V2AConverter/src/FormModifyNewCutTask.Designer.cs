@@ -212,7 +212,6 @@ namespace V2AConverter
             this.MinimizeBox = false;
             this.Name = "FormModifyNewCutTask";
             this.Load += new System.EventHandler(this.FormModifyCutTask_Load);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormModifyNewCutTask_DpiChanged);
             this.groupBoxAudioInfo.ResumeLayout(false);
             this.groupBoxAudioInfo.PerformLayout();
             this.groupBoxTaskInfo.ResumeLayout(false);

@@ -175,7 +175,6 @@ namespace V2AConverter
             this.MinimizeBox = false;
             this.Name = "FormRegister";
             this.Load += new System.EventHandler(this.FormRegister_Load);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormRegister_DpiChanged);
             this.groupBoxTalk.ResumeLayout(false);
             this.groupBoxLove.ResumeLayout(false);
             this.groupBoxRegistration.ResumeLayout(false);

@@ -1,0 +1,54 @@
+using System;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace RendaVik
+{
+    /// <summary>
+    /// A TextBox for numbers. Its Text always stays a number that the current culture parses,
+    /// with at most DecimalLength decimals and a sign only when AllowNegative: other input is
+    /// undone, and an emptied box reads 0.
+    /// </summary>
+    public class TNumEditBox : TextBox
+    {
+        private string _strLastValid = "0";
+
+        public bool AllowNegative { get; set; }
+        public int DecimalLength { get; set; }
+
+        public decimal Value
+        {
+            get { return decimal.Parse(Text, CultureInfo.CurrentCulture); }
+            set { Text = value.ToString(CultureInfo.CurrentCulture); }
+        }
+
+        public TNumEditBox()
+        {
+            Text = "0";
+        }
+
+        private bool IsValidNumber(string text)
+        {
+            NumberStyles styles = NumberStyles.AllowDecimalPoint | (AllowNegative ? NumberStyles.AllowLeadingSign : NumberStyles.None);
+            decimal value;
+            if (!decimal.TryParse(text, styles, CultureInfo.CurrentCulture, out value))
+            {
+                return false;
+            }
+            int index = text.IndexOf(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, StringComparison.Ordinal);
+            return index < 0 || text.Length - index - 1 <= DecimalLength;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!IsValidNumber(Text))
+            {
+                Text = Text.Length == 0 ? "0" : _strLastValid;
+                SelectionStart = Text.Length;
+                return;
+            }
+            _strLastValid = Text;
+            base.OnTextChanged(e);
+        }
+    }
+}
