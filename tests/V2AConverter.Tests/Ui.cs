@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using RendaVik;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -18,12 +19,13 @@ namespace V2AConverter.Tests
 
         static Ui()
         {
+            // The thread must not touch this class's fields while this constructor waits for it.
             var ready = new ManualResetEventSlim();
+            Form host = null;
             var thread = new Thread(() =>
             {
-                _host = new Form();
-                _host.CreateControl();
-                var handle = _host.Handle;
+                host = new Form();
+                var handle = host.Handle;
                 ready.Set();
                 Application.Run();
             });
@@ -31,6 +33,7 @@ namespace V2AConverter.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.Wait();
+            _host = host;
         }
 
         public static void Run(Action action)
@@ -87,6 +90,73 @@ namespace V2AConverter.Tests
         public static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+    }
+}
+
+namespace V2AConverter.Tests
+{
+    /// <summary>
+    /// Small media files made with ffmpeg, once per run, and the program's data files put where
+    /// it reads them, as its installer would.
+    /// </summary>
+    public static class Media
+    {
+        public static readonly string Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "v2a-tests-" + Process.GetCurrentProcess().Id);
+
+        static Media()
+        {
+            System.IO.Directory.CreateDirectory(Folder);
+            string config = CGTAppCommon2.GetInstance().GetConfigPath().Replace('\\', '/');
+            System.IO.Directory.CreateDirectory(config);
+            foreach (string name in new[] { "product.ini", "version.ini" })
+            {
+                System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name), config + name, true);
+            }
+            new RendaVik.CGTIniFile(CGTAppCommon2.GetInstance().GetAppConfigFileName()).WriteString("parse", "server_uri", "http://127.0.0.1:1337/parse/");
+
+            const string video = "-f lavfi -i testsrc=size=160x120:rate=5:duration={0} ";
+            const string tone = "-f lavfi -i sine=frequency={1}:duration={0} ";
+            Make("one.mp4", string.Format(video + tone + "-map 0 -map 1 -c:v mpeg4 -c:a aac", 4, 440));
+            Make("two.mkv", string.Format(video + tone + tone.Replace("{1}", "880") + "-map 0 -map 1 -map 2 -c:v mpeg4 -c:a aac", 4, 440));
+            Make("silent.mp4", string.Format(video + "-c:v mpeg4", 4));
+            Make("long.mkv", string.Format(video + tone + "-map 0 -map 1 -c:v mpeg4 -c:a flac", 600, 440));
+            System.IO.File.Copy(Path("one.mp4"), Path("noext"), true);
+        }
+
+        /// <summary>Makes sure the files above are in place.</summary>
+        public static void Install()
+        {
+        }
+
+        static void Make(string name, string arguments)
+        {
+            var p = Process.Start(new ProcessStartInfo("ffmpeg", "-v error -y " + arguments + " " + Path(name)) { UseShellExecute = false });
+            p.WaitForExit();
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        public static string Path(string name)
+        {
+            return System.IO.Path.Combine(Folder, name);
+        }
+
+        /// <summary>A new empty output folder.</summary>
+        public static string NewFolder()
+        {
+            string folder = Path(Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>ffprobe's codec_name, sample_rate and channels of the first audio stream, or "".</summary>
+        public static string ProbeAudio(string file)
+        {
+            var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -select_streams a:0 -show_entries stream=codec_name,sample_rate,channels -of csv=p=0 \"" + file + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = p.StandardOutput.ReadToEnd().Trim();
+            p.WaitForExit();
+            return output;
         }
     }
 }
