@@ -122,7 +122,7 @@ namespace V2AConverter.Tests
         }
 
         [Fact]
-        public void StopEndsTheConversionWithTheStoppedResult()
+        public async System.Threading.Tasks.Task StopEndsTheConversionWithTheStoppedResult()
         {
             var dll = CGTV2AConverterDLL_X64.GetInstance();
             string input = Media.Path("long.mkv"), folder = Media.NewFolder();
@@ -137,8 +137,7 @@ namespace V2AConverter.Tests
 
             Assert.Equal(0, dll.StopConvert(instance));
             dll.FreeV2AConverterInstance(instance);
-            Assert.True(worker.Wait(10000));
-            Assert.Equal(-999999, worker.Result);
+            Assert.Equal(-999999, await worker);
 
             // FormMain stops and frees again after StartConvert returns, and may stop IntPtr.Zero.
             dll.StopConvert(instance);

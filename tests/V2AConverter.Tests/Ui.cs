@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -80,6 +81,18 @@ namespace V2AConverter.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>Closes every open form but the host, without the closing handlers' logging.</summary>
+        public static void CloseAll()
+        {
+            foreach (Form form in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+            {
+                if (form != _host)
+                {
+                    form.Dispose();
+                }
+            }
         }
 
         public static T Field<T>(object owner, string name)

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace V2AConverter.Tests
+{
+    public class FormTests
+    {
+        public FormTests()
+        {
+            Media.Install();
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in All(child)) yield return grandchild;
+            }
+        }
+
+        [Fact]
+        public void EveryWindowOpensLaidOutAndLabelled()
+        {
+            Ui.Run(() =>
+            {
+                var forms = new Form[]
+                {
+                    new FormMain(), new FormModifyNewCutTask { _full_filename = Media.Path("one.mp4") }, new FormRegisterGB(),
+                    new FormRegister(), new FormOnlineValidateDialog(), new FormOnlineRefreshLicenseDialog()
+                };
+                foreach (Form form in forms)
+                {
+                    form.Show();
+                    Assert.True(Ui.PumpUntil(() => form.Visible));
+                    Assert.NotEqual("", form.Text);
+                    var buttons = All(form).OfType<Button>().Where(b => b.Visible).ToList();
+                    Assert.All(buttons, b => Assert.NotEqual("", b.Text));
+                    var places = All(form).Where(c => c.Visible && !(c is TabPage)).Select(c => (c.Parent, c.Location)).ToList();
+                    Assert.Equal(places.Count, places.Distinct().Count());
+                    Assert.All(All(form).Where(c => c.Visible), c => Assert.True(c.Right <= c.Parent.ClientSize.Width && c.Bottom <= c.Parent.ClientSize.Height, form.Name + "." + c.Name));
+                }
+                Ui.CloseAll();
+            });
+        }
+
+        [Fact]
+        public void MainWindowHoldsTheItemsItsTablesName()
+        {
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                var formats = Ui.Field<ComboBox>(main, "comboBoxOutputFormat");
+                Assert.Equal(9, formats.Items.Count);
+                for (int i = 0; i < formats.Items.Count; i++)
+                {
+                    Assert.Equal(Ui.Call(main, "GetOutputFormatByComboBoxIndex", i), formats.Items[i].ToString().ToLower());
+                }
+                var rates = Ui.Field<ComboBox>(main, "comboBoxAudioSampleRate");
+                Assert.Equal(13, rates.Items.Count);
+                for (int i = 1; i < rates.Items.Count - 1; i++)
+                {
+                    Assert.Equal(Ui.Call(main, "GetAudioSampleRateByComboBoxIndex", i) + " Hz", rates.Items[i]);
+                }
+                var bitRates = Ui.Field<ComboBox>(main, "comboBoxAudioBitRate");
+                Assert.Equal(16, bitRates.Items.Count);
+                for (int i = 1; i < bitRates.Items.Count - 1; i++)
+                {
+                    Assert.Equal((long)Ui.Call(main, "GetAudioBitRateByComboBoxIndex", i) / 1000 + " kbps", bitRates.Items[i]);
+                }
+                Assert.Equal(new object[] { "Default", "2 (Stereo)", "1 (Mono)" }, Ui.Field<ComboBox>(main, "comboBoxAudioChannelCount").Items.Cast<object>());
+                Assert.Single(Ui.Field<ComboBox>(main, "comboBoxAudioCodec").Items);
+
+                foreach (string item in new[] { "mainMenuItemAdd", "mainMenuItemSettings", "mainMenuItemUpdate", "menuItemOtherProduct_Video2AudioConverter", "toolStripMenuItemSelectTracks" })
+                {
+                    Assert.NotNull(Ui.Field<ToolStripMenuItem>(main, item).Image);
+                }
+                Assert.NotNull(Ui.Field<ToolStripButton>(main, "toolboxButtonHelp").Image);
+                Ui.CloseAll();
+            });
+        }
+
+        /// <summary>
+        /// Queues files as ActionAddFile does and runs the batch from the Start button.
+        /// </summary>
+        static string ConvertThroughMainWindow(FormMain main, string folder, int format, params string[] files)
+        {
+            var tasks = Ui.Field<List<CGTV2VTask>>(main, "_tasks");
+            foreach (string file in files) tasks.Add(new CGTV2VTask { _strFullFilename = file, _listCutTask = new List<CGTCutTask>() });
+            Ui.Call(main, "RefreshListItems");
+            Ui.Field<TextBox>(main, "textBoxOutputFolder").Text = folder;
+            Ui.Field<ComboBox>(main, "comboBoxOutputFormat").SelectedIndex = format;
+
+            string message = null;
+            Ui.WhenOpen<FormConverResultMessageBox>(box =>
+            {
+                message = box._message;
+                box.DialogResult = DialogResult.No;
+            });
+            Ui.Field<Button>(main, "buttonConverter").PerformClick();
+            return message;
+        }
+
+        static bool IsReady(FormMain main)
+        {
+            return Ui.Field<object>(main, "_status").ToString() == "Ready";
+        }
+
+        [Fact]
+        public void MainWindowConvertsAQueuedFileEvenWithoutAnExtension()
+        {
+            string folder = Media.NewFolder();
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                ConvertThroughMainWindow(main, folder, 1, Media.Path("noext"), Media.Path("two.mkv"));
+                Assert.True(Ui.PumpUntil(() => IsReady(main)));
+                Ui.CloseAll();
+            });
+            Assert.Equal(new[] { "noext.wav", "two-1.wav", "two-2.wav" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void StopEndsTheWholeBatch()
+        {
+            string folder = Media.NewFolder();
+            string second = Media.Path("long2.mkv");
+            File.Copy(Media.Path("long.mkv"), second, true);
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                string message = ConvertThroughMainWindow(main, folder, 0, Media.Path("long.mkv"), second);
+                Assert.True(Ui.PumpUntil(() => Ui.Field<ProgressBar>(main, "progressBarCurrentProgress").Value > 0));
+                Ui.Field<Button>(main, "buttonConverter").PerformClick();
+                Assert.True(Ui.PumpUntil(() => IsReady(main)));
+                Ui.CloseAll();
+            });
+            Assert.False(File.Exists(Path.Combine(folder, "long2.mp3")));
+        }
+    }
+}
