@@ -18,13 +18,13 @@ namespace RendaVik
 
         public decimal Value
         {
-            get { return decimal.Parse(Text, CultureInfo.CurrentCulture); }
+            get
+            {
+                decimal value;
+                decimal.TryParse(Text, NumberStyles.Number, CultureInfo.CurrentCulture, out value);
+                return value;
+            }
             set { Text = value.ToString(CultureInfo.CurrentCulture); }
-        }
-
-        public TNumEditBox()
-        {
-            Text = "0";
         }
 
         private bool IsValidNumber(string text)

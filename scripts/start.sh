@@ -1,0 +1,18 @@
+#!/bin/bash
+# Starts V2AConverter as a user runs it: the Release build under Mono, with the stand-ins from
+# stubs/ (native libraries, and the cloud on 127.0.0.1:1337) and the program pointed at them.
+# FLAVOR=JFY builds the JFY flavor. Needs a display: xvfb-run -a scripts/start.sh when headless.
+set -e
+cd "$(dirname "$0")/.."
+dotnet build -c Release -v q -nologo -p:Flavor="${FLAVOR:-ZGZ}" 002_V2AConverter/V2AConverter.csproj
+stubs/native/build.sh
+stubs/parse-server/server.sh start
+
+# What an installer does: the data files in the program's config folder, and the server setting.
+config="${XDG_CONFIG_HOME:-$HOME/.config}/V2AConverter"
+mkdir -p "$config"
+cp 002_V2AConverter/src/product.ini 002_V2AConverter/src/version.ini "$config/"
+grep -qs '^server_uri=' "$config/config_app.ini" || printf '[parse]\nserver_uri=http://127.0.0.1:1337/parse/\n' >> "$config/config_app.ini"
+
+export MONO_IOMAP=all LD_LIBRARY_PATH="$PWD/stubs/native/build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+mono 002_V2AConverter/bin/Release/net48/V2AConverter.exe
