@@ -3,9 +3,12 @@
 set -e
 cd "$(dirname "$0")/.."
 need=""
-for pkg in mono-complete xvfb xauth ffmpeg sox libsox-fmt-all libopencore-amrnb0 postgresql nodejs npm gcc; do
+for pkg in mono-complete xvfb xauth ffmpeg sox libsox-fmt-all libopencore-amrnb0 postgresql gcc; do
     dpkg -s "$pkg" >/dev/null 2>&1 || need="$need $pkg"
 done
+# Node.js and npm may come with the machine rather than from Debian.
+command -v node >/dev/null || need="$need nodejs"
+command -v npm >/dev/null || need="$need npm"
 if [ -n "$need" ]; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
