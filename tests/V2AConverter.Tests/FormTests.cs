@@ -85,6 +85,98 @@ namespace V2AConverter.Tests
             });
         }
 
+        /// <summary>Picks a file in Mono's own file dialog: its name goes into the combo box beside "File name:".</summary>
+        static void WhenFileDialogOpens(string file)
+        {
+            Ui.WhenOpen<Form>(dialog =>
+            {
+                int row = All(dialog).OfType<Label>().Single(l => l.Text == "File name:").Top;
+                All(dialog).OfType<ComboBox>().Single(c => c.Top == row).Text = file;
+                All(dialog).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            }, "DialogForm");
+        }
+
+        [Fact]
+        public void AddsVideosWithAudioAndTellsWhichWereRefused()
+        {
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                var files = Ui.Field<ListView>(main, "listViewFiles");
+                WhenFileDialogOpens(Media.Path("one.mp4"));
+                Ui.Field<Button>(main, "buttonAdd").PerformClick();
+                Assert.Equal(new[] { "one.mp4" }, files.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("Resolution: 160x120", files.Items[0].SubItems[3].Text);
+
+                string message = null;
+                WhenFileDialogOpens(Media.Path("silent.mp4"));
+                Ui.WhenOpen<FormAddResultMessageBox>(box =>
+                {
+                    message = box._message;
+                    box.DialogResult = DialogResult.OK;
+                });
+                Ui.Field<Button>(main, "buttonAdd").PerformClick();
+                Assert.Equal("Cannot add silent.mp4: it has no audio stream.", message);
+                Assert.Single(files.Items);
+
+                files.Items[0].Selected = true;
+                Ui.Field<Button>(main, "buttonRemove").PerformClick();
+                Assert.Empty(files.Items);
+                Ui.CloseAll();
+            });
+        }
+
+        [Fact]
+        public void SettingsAreSavedOnOk()
+        {
+            var app = CGTAppCommon2.GetInstance();
+            app.SaveConfigIsAutoUpdate(false);
+            app.SaveConfigIsAllowSendUsageData(false);
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                Ui.WhenOpen<FormSettings>(settings =>
+                {
+                    Ui.Field<CheckBox>(settings, "checkBoxAutoUpdate").Checked = true;
+                    Ui.Field<CheckBox>(settings, "checkBoxAllowSendUsageData").Checked = true;
+                    Ui.Field<Button>(settings, "buttonOK").PerformClick();
+                });
+                Ui.Field<ToolStripMenuItem>(main, "mainMenuItemSettings").PerformClick();
+                Ui.CloseAll();
+            });
+            Assert.True(app.GetConfigIsAutoUpdate());
+            Assert.True(app.GetConfigAllowSendUsageData());
+            app.SaveConfigIsAutoUpdate(false);
+            app.SaveConfigIsAllowSendUsageData(false);
+        }
+
+        [Fact]
+        public void PickedTracksStayWithTheTask()
+        {
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                var tasks = Ui.Field<List<CGTV2VTask>>(main, "_tasks");
+                tasks.Add(new CGTV2VTask { _strFullFilename = Media.Path("two.mkv") });
+                Ui.Call(main, "RefreshListItems");
+                Ui.Field<ListView>(main, "listViewFiles").Items[0].Selected = true;
+
+                Ui.WhenOpen<FormSelectTracksFFMpeg>(dialog =>
+                {
+                    var tracks = Ui.Field<CheckedListBox>(dialog, "checkedListBoxTracks");
+                    Assert.Equal(2, tracks.Items.Count);
+                    tracks.SetItemChecked(1, true);
+                    Ui.Field<Button>(dialog, "buttonOK").PerformClick();
+                });
+                Ui.Call(main, "toolStripMenuItemSelectTracks_Click", main, EventArgs.Empty);
+                Assert.Equal(new[] { 1 }, tasks[0]._arrayUserSelectedTrackIndex);
+                Ui.CloseAll();
+            });
+        }
+
         /// <summary>
         /// Queues files as ActionAddFile does and runs the batch from the Start button.
         /// </summary>

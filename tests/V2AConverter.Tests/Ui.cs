@@ -65,14 +65,14 @@ namespace V2AConverter.Tests
         }
 
         /// <summary>Once a form of type T opens (a modal dialog, say), runs the action on it.</summary>
-        public static void WhenOpen<T>(Action<T> action) where T : Form
+        public static void WhenOpen<T>(Action<T> action, string typeName = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T found && found.Visible)
+                    if (form is T found && found.Visible && (typeName == null || form.GetType().Name == typeName))
                     {
                         timer.Stop();
                         action(found);
