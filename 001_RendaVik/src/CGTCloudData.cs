@@ -16,15 +16,11 @@ namespace RendaVik
         public int sort_id;
     }
 
-    public class CGTUnRegRequest
+    /// <summary>
+    /// The same fields as the validation request.
+    /// </summary>
+    public class CGTUnRegRequest : CGTOnlineValidateRequest
     {
-        public int protocol_version;
-        public int product_id;
-        public int product_revision;
-        public string reg_user;
-        public string reg_code;
-        public string machine_code;
-        public string machine_name;
     }
 
     public class CGTUnRegResponse

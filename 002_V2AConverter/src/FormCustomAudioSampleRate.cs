@@ -1,29 +1,18 @@
-using System;
-using System.Windows.Forms;
-
 namespace V2AConverter
 {
     /// <summary>
-    /// Asks for the custom sample rate in Hz; _sample_rate is set only on OK.
+    /// Asks for the custom sample rate in Hz; _sample_rate changes only on OK.
     /// </summary>
-    public partial class FormCustomAudioSampleRate : Form
+    public class FormCustomAudioSampleRate : FormCustomAudioNumber
     {
-        public int _sample_rate = 44100;
-
-        public FormCustomAudioSampleRate()
+        public FormCustomAudioSampleRate() : base("Custom Sample Rate", "Hz", 1000, 384000, 44100)
         {
-            InitializeComponent();
         }
 
-        private void FormCustomAudioSampleRate_Load(object sender, EventArgs e)
+        public int _sample_rate
         {
-            this.numericUpDownValue.Value = Math.Max(this.numericUpDownValue.Minimum, Math.Min(this.numericUpDownValue.Maximum, _sample_rate));
-        }
-
-        private void buttonOK_Click(object sender, EventArgs e)
-        {
-            _sample_rate = (int)this.numericUpDownValue.Value;
-            this.DialogResult = DialogResult.OK;
+            get { return _value; }
+            set { _value = value; }
         }
     }
 }

@@ -1,6 +1,6 @@
 namespace V2AConverter
 {
-    partial class FormCustomAudioBitRate
+    partial class FormCustomAudioNumber
     {
         private void InitializeComponent()
         {
@@ -14,15 +14,12 @@ namespace V2AConverter
             // numericUpDownValue
             // 
             this.numericUpDownValue.Location = new System.Drawing.Point(12, 14);
-            this.numericUpDownValue.Minimum = new decimal(new int[] { 8, 0, 0, 0 });
-            this.numericUpDownValue.Maximum = new decimal(new int[] { 640, 0, 0, 0 });
             this.numericUpDownValue.Size = new System.Drawing.Size(160, 23);
             // 
             // labelUnit
             // 
             this.labelUnit.AutoSize = true;
             this.labelUnit.Location = new System.Drawing.Point(180, 16);
-            this.labelUnit.Text = "kbps";
             // 
             // buttonOK
             // 
@@ -38,7 +35,7 @@ namespace V2AConverter
             this.buttonCancel.Size = new System.Drawing.Size(80, 28);
             this.buttonCancel.Text = "Cancel";
             // 
-            // FormCustomAudioBitRate
+            // FormCustomAudioNumber
             // 
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
@@ -51,8 +48,7 @@ namespace V2AConverter
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Custom Bit Rate";
-            this.Load += new System.EventHandler(this.FormCustomAudioBitRate_Load);
+            this.Load += new System.EventHandler(this.FormCustomAudioNumber_Load);
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownValue)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
