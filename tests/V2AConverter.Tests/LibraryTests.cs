@@ -31,7 +31,7 @@ namespace V2AConverter.Tests
             Assert.Equal("C:\\videos\\", CGTCommon3.GetPathInFullFilename("C:\\videos\\clip.mp4"));
             Assert.Equal("videos", CGTCommon3.GetLastFolderInFullPath("/home/videos"));
             Assert.Equal("", CGTCommon3.GetPathInFullFilename("clip.mp4"));
-            Assert.Equal("mp4", CGTCommon3.GetFileExtInFullFilename("/a/clip.MP4".ToLower()));
+            Assert.Equal("mp4", CGTCommon3.GetFileExtInFullFilename("/a/clip.mp4"));
             Assert.Equal("/a/report_new.txt", CGTCommon3.GetDuplicateFullFilename("/a/report.txt"));
         }
 
