@@ -8,10 +8,13 @@ dotnet build -c Release -v q -nologo -p:Flavor="${FLAVOR:-ZGZ}" 002_V2AConverter
 stubs/native/build.sh
 stubs/parse-server/server.sh start
 
-# What an installer does: the data files in the program's config folder, and the server setting.
+# What an installer does, once: the data files in the program's config folder, and the server
+# setting. A file already there is kept, so the user's choices in it survive.
 config="${XDG_CONFIG_HOME:-$HOME/.config}/V2AConverter"
 mkdir -p "$config"
-cp 002_V2AConverter/src/product.ini 002_V2AConverter/src/version.ini "$config/"
+for file in product.ini version.ini; do
+    [ -e "$config/$file" ] || cp "002_V2AConverter/src/$file" "$config/"
+done
 grep -qs '^server_uri=' "$config/config_app.ini" || printf '[parse]\nserver_uri=http://127.0.0.1:1337/parse/\n' >> "$config/config_app.ini"
 
 export MONO_IOMAP=all LD_LIBRARY_PATH="$PWD/stubs/native/build${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"

@@ -7,7 +7,8 @@ namespace RendaVik
     /// <summary>
     /// Reads what the vendor signs: a registration code or a tick is "payload.signature", both in
     /// Base64, and is accepted only when the RSA signature (PKCS#1, SHA-256) of the payload
-    /// verifies against the public key below. Only the vendor holds the private key.
+    /// verifies against the public key below. That key was made for this project, and its
+    /// private half was discarded.
     /// </summary>
     public class CGTRSAParseCommunication
     {

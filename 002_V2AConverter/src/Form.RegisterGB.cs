@@ -385,7 +385,8 @@ namespace V2AConverter
 
 
         /// <summary>
-        /// Runs again on DPI change so the icon matches the new scale.
+        /// Would reload the icon on a DPI change, but nothing hooks it: Mono's forms have no
+        /// DpiChanged event.
         /// </summary>
         private void FormRegisterGB_DpiChanged(object sender, DpiChangedEventArgs e)
         {

@@ -7,7 +7,7 @@ namespace V2AConverter
     {
         /// <summary>
         /// Picks the cart icon by DPI scale level: 1 gives 32x32, 2 gives 48x48, and 3 or any other
-        /// level gives 64x64. It runs on load and again on every DPI change.
+        /// level gives 64x64. It runs on load; nothing hooks DpiChanged, which Mono's forms lack.
         /// </summary>
         private void ReloadUI()
         {

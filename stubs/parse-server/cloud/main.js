@@ -18,8 +18,6 @@ for (const name of ['send_phone_validate_code_sms_login', 'sms_login', 'get_wech
   Parse.Cloud.define(name, () => json({ result_code: 1, result_message: `${name}: no such service here.` }));
 }
 
-Parse.Cloud.define('hello', () => json({ result_code: 0, result_message: 'hello' }));
-
 // Billing: no order is ever paid here.
 Parse.Cloud.define('is_order_paid_by_request_token', () => json({ result_code: 0, result_message: 'unpaid', result: false }));
 
