@@ -284,11 +284,11 @@ namespace RendaVik
 
         public static string GetFormatTimeWithMS(double doubleSeconds)
         {
-            // The cast truncates the seconds and the fraction is rounded to milliseconds.
-            // 3725.4567 gives "01:02:05.457".
-            ulong total_seconds = (ulong)doubleSeconds;
-
-            int ms = (int)Math.Round((doubleSeconds - Math.Floor(doubleSeconds)) * 1000);
+            // The whole time is rounded to milliseconds once, then split: 3725.4567 gives
+            // "01:02:05.457" and 59.9996 gives "00:01:00.000".
+            ulong total_ms = (ulong)Math.Round(doubleSeconds * 1000);
+            ulong total_seconds = total_ms / 1000;
+            int ms = (int)(total_ms % 1000);
 
 
             int iHours = CGTCommon3.GetHoursInTotalSeconds(total_seconds);
@@ -299,9 +299,9 @@ namespace RendaVik
 
         public static string GetFormatTimeForFileNameWithMS(double doubleSeconds)
         {
-            ulong total_seconds = (ulong)doubleSeconds;
-
-            int ms = (int)Math.Round((doubleSeconds - Math.Floor(doubleSeconds)) * 1000);
+            ulong total_ms = (ulong)Math.Round(doubleSeconds * 1000);
+            ulong total_seconds = total_ms / 1000;
+            int ms = (int)(total_ms % 1000);
 
 
             int iHours = CGTCommon3.GetHoursInTotalSeconds(total_seconds);
@@ -715,10 +715,8 @@ namespace RendaVik
         /// <returns></returns>
         public static string GetFileExtInFullFilename(string full_filename)
         {
-            // With no dot, the index is -1 and the whole name is returned.
-            int index = full_filename.LastIndexOf(".");
-
-            return full_filename.Substring(index + 1);
+            // Only the file-name part is looked at, so a dot in a folder name is no extension.
+            return GetFileExtInFilename(GetFilenameInFullFilename(full_filename));
         }
 
         public static string GetFilenameWithoutExtInFilename(string filename)
@@ -734,7 +732,12 @@ namespace RendaVik
         }
         public static string GetFileExtInFilename(string filename)
         {
+            // A name without a dot has no extension.
             int index = filename.LastIndexOf(".");
+            if (index < 0)
+            {
+                return "";
+            }
 
             return filename.Substring(index + 1);
         }
@@ -747,6 +750,10 @@ namespace RendaVik
             string filename_without_ext = GetFilenameWithoutExtInFilename(filename);
             string file_ext = GetFileExtInFilename(filename);
             string duplicate_filename = filename_without_ext + "_new";
+            if (file_ext == "")
+            {
+                return duplicate_filename;
+            }
 
             return String.Format("{0}.{1}", duplicate_filename, file_ext);
         }

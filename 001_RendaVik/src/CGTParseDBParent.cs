@@ -1308,9 +1308,7 @@ namespace RendaVik
                     job.format = job_json.Value<int?>(KEY_FORMAT) ?? -1;
                     job.sample_rate = job_json.Value<int?>(KEY_SAMPLE_RATE) ?? 0;
                     job.input_oss_file_object_id = job_json.Value<string>(KEY_INPUT_OSS_FILE_OBJECT_ID) ?? "";
-                    // Duration is read as a whole number here but as double in GetUserJobsAsync,
-                    // so fractional values can differ between the two paths.
-                    job.input_audio_duration = job_json.Value<long?>(KEY_INPUT_AUDIO_DURATION) ?? 0;
+                    job.input_audio_duration = job_json.Value<double?>(KEY_INPUT_AUDIO_DURATION) ?? 0;
                     job.local_filename = job_json.Value<string>(KEY_LOCAL_FILENAME) ?? "";
 
                     return job;

@@ -7,7 +7,8 @@ namespace RendaVik
     /// <summary>
     /// A TextBox for numbers. Its Text always stays a number that the current culture parses,
     /// with at most DecimalLength decimals and a sign only when AllowNegative: other input is
-    /// undone, and an emptied box reads 0.
+    /// undone, and an emptied box reads 0. A text that is only the start of a number (a lone
+    /// separator, "-" or "-.") stands while it is typed; it reads 0 and raises no TextChanged.
     /// </summary>
     public class TNumEditBox : TextBox
     {
@@ -39,8 +40,20 @@ namespace RendaVik
             return index < 0 || text.Length - index - 1 <= DecimalLength;
         }
 
+        private bool IsNumberStart(string text)
+        {
+            NumberFormatInfo format = CultureInfo.CurrentCulture.NumberFormat;
+            string separator = DecimalLength > 0 ? format.NumberDecimalSeparator : null;
+            return text == separator || (AllowNegative && (text == format.NegativeSign || text == format.NegativeSign + separator));
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
+            if (IsNumberStart(Text))
+            {
+                _strLastValid = Text;
+                return;
+            }
             if (!IsValidNumber(Text))
             {
                 Text = Text.Length == 0 ? "0" : _strLastValid;

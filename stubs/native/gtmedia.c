@@ -251,8 +251,8 @@ int DLL_SetUserSelectedStream(void *handle, const int *streams, int count)
 /* The form of CGTCommon3.GetFormatTimeForFileNameWithMS: HH_MM_SS_mmm. */
 static void format_time(double t, char *out)
 {
-    unsigned long long s = (unsigned long long)t;
-    sprintf(out, "%02llu_%02llu_%02llu_%03d", (s % 86400) / 3600, (s % 3600) / 60, s % 60, (int)rint((t - floor(t)) * 1000));
+    unsigned long long ms = (unsigned long long)llrint(t * 1000), s = ms / 1000;
+    sprintf(out, "%02llu_%02llu_%02llu_%03d", (s % 86400) / 3600, (s % 3600) / 60, s % 60, (int)(ms % 1000));
 }
 
 /* Appends the codec and settings one format needs. AMR is written as WAV here, then by SoX. */

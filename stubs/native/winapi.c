@@ -1,7 +1,7 @@
 /*
  * Stand-in for the few Windows API functions the code imports from shell32.dll (ShellExecute),
  * kernel32.dll (WinExec, GetLastError) and user32.dll (RegisterHotKey, UnregisterHotKey).
- * Built as libshell32.so, libkernel32.so and libuser32.so; strings arrive as UTF-8.
+ * Built once as libkernel32.so, which libshell32.so and libuser32.so link to; strings arrive as UTF-8.
  */
 #include <errno.h>
 #include <pthread.h>

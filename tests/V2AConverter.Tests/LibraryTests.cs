@@ -15,6 +15,8 @@ namespace V2AConverter.Tests
         {
             Assert.Equal("01:02:05.457", CGTCommon3.GetFormatTimeWithMS(3725.4567));
             Assert.Equal("01_02_05_457", CGTCommon3.GetFormatTimeForFileNameWithMS(3725.4567));
+            Assert.Equal("00:01:00.000", CGTCommon3.GetFormatTimeWithMS(59.999667));
+            Assert.Equal("00_00_13_000", CGTCommon3.GetFormatTimeForFileNameWithMS(12.9999));
             Assert.Equal("01:00:00", CGTCommon3.GetFormatTime(90000));
             Assert.Equal(1, CGTCommon3.GetHoursInTotalSeconds(90061));
             Assert.Equal(1UL, CGTCommon3.GetDaysInTotalSeconds(90000));
@@ -32,6 +34,7 @@ namespace V2AConverter.Tests
             Assert.Equal("videos", CGTCommon3.GetLastFolderInFullPath("/home/videos"));
             Assert.Equal("", CGTCommon3.GetPathInFullFilename("clip.mp4"));
             Assert.Equal("mp4", CGTCommon3.GetFileExtInFullFilename("/a/clip.mp4"));
+            Assert.Equal("", CGTCommon3.GetFileExtInFullFilename("/home/ann/v1.2/clip"));
             Assert.Equal("/a/report_new.txt", CGTCommon3.GetDuplicateFullFilename("/a/report.txt"));
         }
 
@@ -40,6 +43,7 @@ namespace V2AConverter.Tests
         {
             Assert.Equal("clip.part", CGTCommon3.GetFilenameWithoutExtInFilename("clip.part.mp4"));
             Assert.Equal("clip", CGTCommon3.GetFilenameWithoutExtInFilename("clip"));
+            Assert.Equal("Makefile_new", CGTCommon3.GetDuplicateFilename("Makefile"));
         }
 
         [Fact]
@@ -102,12 +106,16 @@ namespace V2AConverter.Tests
                 Assert.Equal(12.5m, box.Value);
                 box.Text = "-4";
                 Assert.Equal(12.5m, box.Value);
+                box.Text = separator;
+                box.Text += "5";
+                Assert.Equal(0.5m, box.Value);
                 box.Text = "";
                 Assert.Equal("0", box.Text);
                 Assert.Equal(0.0, Convert.ToDouble(box.Text));
 
                 var signed = new TNumEditBox { AllowNegative = true, DecimalLength = 0 };
-                signed.Text = "-4";
+                signed.Text = "-";
+                signed.Text += "4";
                 Assert.Equal(-4m, signed.Value);
                 signed.Text = "4" + separator + "5";
                 Assert.Equal(-4m, signed.Value);
