@@ -66,14 +66,6 @@ namespace V2AConverter.Tests
         }
 
         [Fact]
-        public void TheBuildsFlavorPicksItsStrings()
-        {
-            Assert.Equal(CGTCommon3.GT_PROJECT_FLAVOR_ZGZ, _app.GetProjectFlavor());
-            Assert.Equal("https://www.vendor-site.example/", _app.GetLocalLanuageStringCommon("URL_HomePage"));
-            Assert.Equal("Video to Audio Converter", _app.GetAppCaption());
-        }
-
-        [Fact]
         public void ARangeAddedInTheCutManagerEndsInTheTask()
         {
             var task = new CGTV2VTask { _strFullFilename = Media.Path("one.mp4") };

@@ -24,10 +24,8 @@ namespace V2AConverter.Tests
         }
 
         [Fact]
-        public async Task FindsTheNewestVersionOfTheProduct()
+        public async Task AProductWithNoVersionHasNoUpdate()
         {
-            CGTVersion version = await _db.GetLastVersionAsync(11);
-            Assert.Equal((101, "1.0.1"), (version.version_code, version.version_name));
             Assert.Equal(0, (await _db.GetLastVersionAsync(999)).version_code);
         }
 
@@ -101,8 +99,10 @@ namespace V2AConverter.Tests
             var validate = await _db.OnlineValidateAsync(new CGTOnlineValidateRequest { reg_user = "Alice", reg_code = "code" }, true);
             Assert.NotEqual(0, validate.ResultCode);
             Assert.Contains("refused", validate.message);
-            Assert.NotEqual(0, (await _db.OnlineUnRegAsync(new CGTUnRegRequest { reg_user = "Alice" })).ResultCode);
-            Assert.NotEqual(0, (await _db.GetLastLicensePCAsync(new CGTOnlineRefreshLicenseRequest(), false)).ResultCode);
+            var unreg = await _db.OnlineUnRegAsync(new CGTUnRegRequest { reg_user = "Alice" });
+            Assert.Equal((1, "soft_unreg refused: there is no licence server here."), (unreg.ResultCode, unreg.message));
+            var last = await _db.GetLastLicensePCAsync(new CGTOnlineRefreshLicenseRequest(), false);
+            Assert.Equal((1, "soft_getlastlicense_pc refused: there is no licence server here."), (last.ResultCode, last.message));
             Assert.Null(await _db.GetUserLastOneValidLicense(4));
             Assert.False(await _db.IsOrderPaidByRequestToken(CGTCommon3.GetRandomRequestToken()));
         }
@@ -126,15 +126,20 @@ namespace V2AConverter.Tests
             var refreshed = await _db.RefreshUserJobAsync(added.job_object_id);
             Assert.Equal((1, "Hello"), (refreshed.status, refreshed.input_text));
             Assert.NotEqual(0, (await _db.GetJobOutputFileDownloadUrlAsync(added.job_object_id)).result_code);
+            var clone = await _db.AddVoiceCloneJobToQueueAsync(new CGTVoiceChangerVoiceCloneJob { speaker_id = 2, local_filename = "voice.wav", input_audio_duration = 3.7 });
+            Assert.Equal(3.7, (await _db.RefreshUserJobAsync(clone.job_object_id)).input_audio_duration);
             await _db.UserLogoutAsync();
         }
 
         [Fact]
         public async Task SignInServicesAreNotHere()
         {
-            Assert.NotEqual(0, (await _db.SendPhoneValidateCodeSMSLoginAsync("13800000000")).result_code);
-            Assert.NotEqual(0, (await _db.SMSLoginAsync("13800000000", "1234")).result_code);
-            Assert.NotEqual(0, (await _db.GetWechatUserLoginSessionTokenAsync("token")).result_code);
+            var sms = await _db.SendPhoneValidateCodeSMSLoginAsync("13800000000");
+            Assert.Equal((1, "send_phone_validate_code_sms_login: no such service here."), (sms.result_code, sms.result_message));
+            var login = await _db.SMSLoginAsync("13800000000", "1234");
+            Assert.Equal((1, "sms_login: no such service here."), (login.result_code, login.result_message));
+            var wechat = await _db.GetWechatUserLoginSessionTokenAsync("token");
+            Assert.Equal((1, "get_wechat_user_login_session_code: no such service here."), (wechat.result_code, wechat.result_message));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using RendaVik;
 using Xunit;
 
 namespace V2AConverter.Tests
@@ -204,18 +205,64 @@ namespace V2AConverter.Tests
         }
 
         [Fact]
-        public void MainWindowConvertsAQueuedFileEvenWithoutAnExtension()
+        public void MainWindowConvertsQueuedFilesAndRanges()
         {
             string folder = Media.NewFolder();
             Ui.Run(() =>
             {
                 var main = new FormMain();
                 main.Show();
+                var range = new CGTCutTask { _doubleBeginTime = 1.0, _doubleEndTime = 2.5 };
+                Ui.Field<List<CGTV2VTask>>(main, "_tasks").Add(new CGTV2VTask { _strFullFilename = Media.Path("one.mp4"), _listCutTask = new List<CGTCutTask> { range } });
                 ConvertThroughMainWindow(main, folder, 1, Media.Path("noext"), Media.Path("two.mkv"));
                 Assert.True(Ui.PumpUntil(() => IsReady(main)));
                 Ui.CloseAll();
             });
-            Assert.Equal(new[] { "noext.wav", "two-1.wav", "two-2.wav" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "noext.wav", "one-00_00_01_000-00_00_02_500.wav", "two-1.wav", "two-2.wav" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.InRange(CGTVideoInfoDLL_X64.GetVideoFileDuration(Path.Combine(folder, "one-00_00_01_000-00_00_02_500.wav")), 1.45, 1.55);
+        }
+
+        [Fact]
+        public void AFreeCopyConvertsOnlyTheFirstHalfHourOfALongerFile()
+        {
+            string folder = Media.NewFolder();
+            Ui.Run(() =>
+            {
+                var main = new FormMain();
+                main.Show();
+                ConvertThroughMainWindow(main, folder, 1, Media.Path("31min.mkv"));
+                Assert.True(Ui.PumpUntil(() => IsReady(main)));
+                Ui.CloseAll();
+            });
+            string output = Directory.GetFiles(folder).Single();
+            Assert.StartsWith("31min-30" + CGTAppCommon2.GetInstance().GetLocalLanuageStringCommon("Text_MinuteUnit"), Path.GetFileName(output));
+            Assert.InRange(CGTVideoInfoDLL_X64.GetVideoFileDuration(output), 1799.9, 1800.1);
+        }
+
+        [Fact]
+        public void AFreeCopyRefusesARangeOverHalfAnHour()
+        {
+            var task = new CGTCutTask { _doubleBeginTime = 1.0, _doubleEndTime = 2.0 };
+            Ui.Run(() =>
+            {
+                var cut = new FormModifyNewCutTask { _full_filename = Media.Path("31min.mkv"), _cut_task = task };
+                cut.Show();
+                Ui.Field<TNumEditBox>(cut, "tNumEditBoxBeginTime").Text = "10";
+                Ui.Field<TNumEditBox>(cut, "tNumEditBoxEndTime").Text = "1811";
+                bool asked = false;
+                // The limit's message asks whether to buy, so it has a No button; the others only say OK.
+                Ui.WhenOpen<Form>(box =>
+                {
+                    asked = true;
+                    All(box).OfType<Button>().Single(b => b.Text == "No").PerformClick();
+                }, "MessageBoxForm");
+                Ui.Field<Button>(cut, "buttonModify").PerformClick();
+                Assert.True(asked);
+                Assert.True(cut.Visible);
+                Assert.Equal(DialogResult.None, cut.DialogResult);
+                Ui.CloseAll();
+            });
+            Assert.Equal((1.0, 2.0), (task._doubleBeginTime, task._doubleEndTime));
         }
 
         [Fact]

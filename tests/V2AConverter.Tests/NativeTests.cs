@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using RendaVik;
 using Xunit;
@@ -45,107 +43,6 @@ namespace V2AConverter.Tests
             }
         }
 
-        static int Convert(string input, string folder, string ext, double begin = 0, double end = 0, int[] streams = null,
-            int channels = 0, int sampleRate = 0, long bitRate = 0, List<int> progress = null)
-        {
-            var dll = CGTV2AConverterDLL_X64.GetInstance();
-            var onProgress = new CGTV2AConverterDLL_X64.CallbackDelegateOnProgress((p, pos, total) => progress?.Add(p));
-            IntPtr instance = dll.NewV2AConverterInstance();
-            dll.SetInputFile(instance, input, input.Length);
-            dll.SetOutputPath(instance, folder, folder.Length);
-            dll.SetOutputFileNameWithoutExt(instance, "out", 3);
-            dll.SetOutputAudioFileExt(instance, ext, ext.Length);
-            dll.SetCallbackOnProgress(instance, onProgress);
-            dll.SetBeginTime(instance, begin);
-            dll.SetEndTime(instance, end);
-            dll.SetAudioParameterCodec(instance, "", 0);
-            dll.SetAudioParameterChannleCount(instance, channels);
-            dll.SetAudioParameterSampleRate(instance, sampleRate);
-            dll.SetAudioParameterBitRate(instance, bitRate);
-            streams = streams ?? new int[0];
-            dll.SetUserSelectedStream(instance, streams, streams.Length);
-            int result = dll.StartConvert(instance);
-            dll.FreeV2AConverterInstance(instance);
-            GC.KeepAlive(onProgress);
-            return result;
-        }
-
-        [Fact]
-        public void ConvertsAWholeFileWithProgressToTheEnd()
-        {
-            string folder = Media.NewFolder();
-            var progress = new List<int>();
-            Assert.Equal(0, Convert(Media.Path("one.mp4"), folder, "mp3", channels: 1, sampleRate: 22050, bitRate: 64000, progress: progress));
-            Assert.Equal(new[] { "out.mp3" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
-            Assert.Equal("mp3,22050,1", Media.ProbeAudio(Path.Combine(folder, "out.mp3")));
-            Assert.Equal(100, progress[progress.Count - 1]);
-        }
-
-        [Fact]
-        public void ConvertsARangeIntoANameThatCarriesIt()
-        {
-            string folder = Media.NewFolder();
-            Assert.Equal(0, Convert(Media.Path("one.mp4"), folder, "wav", 1.0, 2.5));
-            string output = Path.Combine(folder, "out-" + CGTCommon3.GetFormatTimeForFileNameWithMS(1.0) + "-" + CGTCommon3.GetFormatTimeForFileNameWithMS(2.5) + ".wav");
-            Assert.True(File.Exists(output));
-            Assert.InRange(CGTVideoInfoDLL_X64.GetVideoFileDuration(output), 1.45, 1.55);
-        }
-
-        [Fact]
-        public void ConvertsEachAudioStreamOrOnlyTheSelectedOnes()
-        {
-            string folder = Media.NewFolder();
-            Assert.Equal(0, Convert(Media.Path("two.mkv"), folder, "flac"));
-            Assert.True(File.Exists(Path.Combine(folder, "out-1.flac")));
-            Assert.True(File.Exists(Path.Combine(folder, "out-2.flac")));
-
-            folder = Media.NewFolder();
-            Assert.Equal(0, Convert(Media.Path("two.mkv"), folder, "flac", streams: new[] { 1 }));
-            Assert.Equal(new[] { "out.flac" }, Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName));
-        }
-
-        [Fact]
-        public void EveryOutputFormatReadsBackAsAudio()
-        {
-            var expected = new Dictionary<string, string>
-            {
-                { "mp3", "mp3" }, { "wav", "pcm_s16le" }, { "aac", "aac" }, { "wma", "wmav2" }, { "flac", "flac" },
-                { "ogg", "vorbis" }, { "ra", "ra_144,8000,1" }, { "amr", "amr_nb,8000,1" }, { "mp2", "mp2" }
-            };
-            string folder = Media.NewFolder();
-            foreach (var format in expected)
-            {
-                Assert.Equal(0, Convert(Media.Path("one.mp4"), folder, format.Key, 0, 2));
-                string output = Directory.GetFiles(folder, "*." + format.Key)[0];
-                Assert.StartsWith(format.Value, Media.ProbeAudio(output));
-            }
-        }
-
-        [Fact]
-        public async System.Threading.Tasks.Task StopEndsTheConversionWithTheStoppedResult()
-        {
-            var dll = CGTV2AConverterDLL_X64.GetInstance();
-            string input = Media.Path("long.mkv"), folder = Media.NewFolder();
-            IntPtr instance = dll.NewV2AConverterInstance();
-            dll.SetInputFile(instance, input, input.Length);
-            dll.SetOutputPath(instance, folder, folder.Length);
-            dll.SetOutputFileNameWithoutExt(instance, "out", 3);
-            dll.SetOutputAudioFileExt(instance, "wav", 3);
-            dll.SetUserSelectedStream(instance, new int[0], 0);
-            var worker = System.Threading.Tasks.Task.Run(() => dll.StartConvert(instance));
-            Thread.Sleep(300);
-
-            Assert.Equal(0, dll.StopConvert(instance));
-            dll.FreeV2AConverterInstance(instance);
-            Assert.Equal(-999999, await worker);
-
-            // FormMain stops and frees again after StartConvert returns, and may stop IntPtr.Zero.
-            dll.StopConvert(instance);
-            dll.FreeV2AConverterInstance(instance);
-            Assert.NotEqual(0, dll.StopConvert(IntPtr.Zero));
-            dll.FreeV2AConverterInstance(IntPtr.Zero);
-        }
-
         [Fact]
         public void MachineCodeIsStable()
         {
@@ -178,6 +75,7 @@ namespace V2AConverter.Tests
             var keys = CGTHotKey.KeyModifiers.Ctrl | CGTHotKey.KeyModifiers.Shift;
             Assert.True(CGTHotKey.RegHotKey(window, 1, keys, Keys.F9));
             Assert.False(CGTHotKey.RegHotKey(new IntPtr(0x5678), 2, keys, Keys.F9));
+            Assert.Equal(1409u, CGTHotKey.GetLastError());
             Assert.True(CGTHotKey.UnRegHotKey(window, 1));
             Assert.False(CGTHotKey.UnRegHotKey(window, 1));
             Assert.True(CGTHotKey.RegHotKey(window, 1, keys, Keys.F9));

@@ -139,6 +139,7 @@ namespace V2AConverter.Tests
             Make("two.mkv", string.Format(video + tone + tone.Replace("{1}", "880") + "-map 0 -map 1 -map 2 -c:v mpeg4 -c:a aac", 4, 440));
             Make("silent.mp4", string.Format(video + "-c:v mpeg4", 4));
             Make("long.mkv", string.Format(video + tone + "-map 0 -map 1 -c:v mpeg4 -c:a flac", 600, 440));
+            Make("31min.mkv", "-f lavfi -i color=size=16x16:rate=1:duration=1860 -f lavfi -i sine=sample_rate=8000:duration=1860 -map 0 -map 1 -c:v mpeg4 -c:a flac");
             System.IO.File.Copy(Path("one.mp4"), Path("noext"), true);
         }
 
@@ -165,16 +166,6 @@ namespace V2AConverter.Tests
             string folder = Path(Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
             return folder;
-        }
-
-        /// <summary>ffprobe's codec_name, sample_rate and channels of the first audio stream, or "".</summary>
-        public static string ProbeAudio(string file)
-        {
-            var p = Process.Start(new ProcessStartInfo("ffprobe", "-v error -select_streams a:0 -show_entries stream=codec_name,sample_rate,channels -of csv=p=0 \"" + file + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
-            string output = p.StandardOutput.ReadToEnd().Trim();
-            p.WaitForExit();
-            return output;
         }
     }
 }
