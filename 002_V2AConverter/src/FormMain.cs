@@ -381,10 +381,11 @@ namespace V2AConverter
 
                 this.listViewFiles.Enabled = true;
                 this.comboBoxOutputFormat.Enabled = true;
-                this.comboBoxAudioBitRate.Enabled = true;
-                this.comboBoxAudioChannelCount.Enabled = true;
-                this.comboBoxAudioSampleRate.Enabled = true;
-                this.comboBoxAudioCodec.Enabled = true;
+                // amr (index 7) keeps the audio settings locked, as OnOutputFormatChanged left them.
+                this.comboBoxAudioBitRate.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
+                this.comboBoxAudioChannelCount.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
+                this.comboBoxAudioSampleRate.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
+                this.comboBoxAudioCodec.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
 
                 this.textBoxOutputFolder.Enabled = true;
                 this.buttonChangeOutputFolder.Enabled = true;
@@ -1311,8 +1312,8 @@ namespace V2AConverter
                 CGTV2AConverterDLL_X64.GetInstance().SetOutputStreamCountAudio(instance, -1);
 
                 // The instance is posted to the UI thread before StartConvert so that
-                // ActionStopConvert can reach it while the conversion runs. It is reset to
-                // IntPtr.Zero only after the instance has been freed.
+                // ActionStopConvert can reach it while the conversion runs. This worker alone
+                // frees the instance, and resets the field to IntPtr.Zero after that.
                 _syncContext.Post(new SendOrPostCallback(UIFunction_OnUpdateConvertInstance), instance);
                 int iRet = CGTV2AConverterDLL_X64.GetInstance().StartConvert(instance);
                 // After a non-zero result, StopConvert is called before the instance is freed. The
@@ -1329,18 +1330,14 @@ namespace V2AConverter
         }
 
         /// <summary>
-        /// StopConvert runs on a worker thread. The instance is freed here only when stopping
-        /// returns 0, but the field is reset on the UI thread in either case.
+        /// StopConvert runs on a worker thread. The instance is not freed here: the start worker
+        /// frees it once StartConvert returns. The field is reset on the UI thread.
         /// </summary>
         private async Task<int> StopConvertVideoAsync(IntPtr instance)
         {
             return await Task<int>.Run(() =>
             {
                 int iRet = CGTV2AConverterDLL_X64.GetInstance().StopConvert(instance);
-                if (iRet == 0)
-                {
-                    CGTV2AConverterDLL_X64.GetInstance().FreeV2AConverterInstance(instance);
-                }
 
                 _syncContext.Post(new SendOrPostCallback(UIFunction_OnUpdateConvertInstance), IntPtr.Zero);
 
@@ -1367,7 +1364,7 @@ namespace V2AConverter
             this.EnableForm(false);
 
             string strOutputFolder = this.textBoxOutputFolder.Text;
-            strOutputFolder = strOutputFolder.Trim('\\');//如果是根目录, C:\, 必须要去除反斜杠, 不然会产生错误的目标文件(D:\, 产生 D:\\xxx).
+            strOutputFolder = strOutputFolder.TrimEnd('\\');//如果是根目录, C:\, 必须要去除反斜杠, 不然会产生错误的目标文件(D:\, 产生 D:\\xxx).
 
             // The folder is created on demand. The trimmed path is used for every file, while the
             // text box value is what gets opened after the batch.
@@ -1586,7 +1583,7 @@ namespace V2AConverter
         {
             _bIsUserCanncel = true;
 
-            if(_instanceConverting != null)
+            if(_instanceConverting != IntPtr.Zero)
             {
                 await StopConvertVideoAsync(_instanceConverting);
             }
