@@ -643,8 +643,7 @@ namespace RendaVik
                     item_cat.objectId = SoundEffectCatelog.ObjectId;
                     item_cat.name_en = SoundEffectCatelog.Get<string>(KEY_NAME_EN);
                     item_cat.name_gb = SoundEffectCatelog.Get<string>(KEY_NAME_GB);
-                    // Sound effect categories record the requested parent id, while soundtrack
-                    // categories below always leave parent null.
+                    // Categories record the requested parent id, as soundtrack categories below do.
                     item_cat.parent = parentObjectId;
 
                     lstGTSoundEffectCatelog.Add(item_cat);
@@ -693,7 +692,7 @@ namespace RendaVik
                     item_cat.objectId = SoundTrackCatelog.ObjectId;
                     item_cat.name_en = SoundTrackCatelog.Get<string>(KEY_NAME_EN);
                     item_cat.name_gb = SoundTrackCatelog.Get<string>(KEY_NAME_GB);
-                    item_cat.parent = null;
+                    item_cat.parent = parentObjectId;
 
                     lstGTSoundTrackCatelog.Add(item_cat);
 
