@@ -382,10 +382,11 @@ namespace V2AConverter
                 this.listViewFiles.Enabled = true;
                 this.comboBoxOutputFormat.Enabled = true;
                 // amr (index 7) keeps the audio settings locked, as OnOutputFormatChanged left them.
-                this.comboBoxAudioBitRate.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
-                this.comboBoxAudioChannelCount.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
-                this.comboBoxAudioSampleRate.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
-                this.comboBoxAudioCodec.Enabled = this.comboBoxOutputFormat.SelectedIndex != 7;
+                bool bIsAudioSettingsFree = this.comboBoxOutputFormat.SelectedIndex != 7;
+                this.comboBoxAudioBitRate.Enabled = bIsAudioSettingsFree;
+                this.comboBoxAudioChannelCount.Enabled = bIsAudioSettingsFree;
+                this.comboBoxAudioSampleRate.Enabled = bIsAudioSettingsFree;
+                this.comboBoxAudioCodec.Enabled = bIsAudioSettingsFree;
 
                 this.textBoxOutputFolder.Enabled = true;
                 this.buttonChangeOutputFolder.Enabled = true;
