@@ -162,7 +162,7 @@ typedef struct {
     progress_cb on_progress;
     complete_cb on_complete;
     pid_t pid;
-    int stopped, running, freed;
+    int stopped;
 } converter_t;
 
 /* Handles are slot numbers, never reused, so a late call on a freed instance finds nothing. */
@@ -199,8 +199,7 @@ void DLL_FreeV2AConverterInstance(void *handle)
 {
     pthread_mutex_lock(&lock);
     converter_t *c = lookup(handle);
-    if (c && c->running) c->freed = 1;
-    else if (c) destroy(handle);
+    if (c) destroy(handle);
     pthread_mutex_unlock(&lock);
 }
 
@@ -354,17 +353,11 @@ int DLL_StartConvert(void *handle)
 {
     pthread_mutex_lock(&lock);
     converter_t *c = lookup(handle);
-    if (c) c->running = 1;
     pthread_mutex_unlock(&lock);
     if (!c) return -1;
 
     int result = convert(c);
     if (c->on_complete) c->on_complete(result);
-
-    pthread_mutex_lock(&lock);
-    c->running = 0;
-    if (c->freed) destroy(handle);
-    pthread_mutex_unlock(&lock);
     return result;
 }
 
