@@ -73,11 +73,11 @@ namespace RendaVik
 
             string resource_name = "TorreRo.ResourceGTWinFormStrings_ZGZ";
 
-            if (flavor == 1)
+            if (flavor == CGTCommon3.GT_PROJECT_FLAVOR_JFY)
             {
                 resource_name = "TorreRo.ResourceGTWinFormStrings_JFY";
             }
-            else if (flavor == 2)
+            else if (flavor == CGTCommon3.GT_PROJECT_FLAVOR_ZGZ)
             {
                 resource_name = "TorreRo.ResourceGTWinFormStrings_ZGZ";
             }

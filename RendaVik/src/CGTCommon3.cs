@@ -510,8 +510,7 @@ namespace RendaVik
         /// <param name="cmd">运行的命令行(包括路径)，如：c:\\windows\\notepad.exe</param>
         public static int WinExecCMD(string cmd)
         {
-            // 5 is ShowCommands.SW_SHOW.
-            return WinExec(cmd, 5);
+            return WinExec(cmd, (int)ShowCommands.SW_SHOW);
         }
 
         #region TIMESTAMP 

@@ -420,7 +420,7 @@ namespace RendaVik
                 // false like other errors.
                 JObject json = JObject.Parse(strJson ?? "");
                 int ResultCode = (int)(json.Value<int?>("ResultCode") ?? -1);
-                if (ResultCode == 0) return true;
+                if (ResultCode == GT_RESULT_CODE_SUCCESS) return true;
                 return false;
             }
             catch(Exception ee)
@@ -436,7 +436,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_SOFT_RUNLOG_END, dictParameters);
                 JObject json = JObject.Parse(strJson);
                 int ResultCode = (int)(json.Value<int?>("ResultCode") ?? -1);
-                if (ResultCode == 0) return true;
+                if (ResultCode == GT_RESULT_CODE_SUCCESS) return true;
                 return false;
             }
             catch (Exception ee)
@@ -466,7 +466,7 @@ namespace RendaVik
                 JObject json = JObject.Parse(strJson);
                 int result_code = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
                 string result_message = json.Value<string>(KEY_RESULT_MESSAGE);
-                if (result_code == 0)
+                if (result_code == GT_RESULT_CODE_SUCCESS)
                 {
                     JArray products = json.Value<JArray>(KEY_PRODUCTS);
                     if (products == null)
@@ -1225,7 +1225,7 @@ namespace RendaVik
                 // default it to -1. Either way the result is an empty list.
                 int result_code         = json.Value<int>(KEY_RESULT_CODE);
                 string result_message   = json.Value<string>(KEY_RESULT_MESSAGE);
-                if (result_code == 0)
+                if (result_code == GT_RESULT_CODE_SUCCESS)
                 {
                     JArray items = json.Value<JArray>(KEY_JOBS);
                     if (items == null)

@@ -164,21 +164,21 @@ namespace V2AConverter
         /// </summary>
         private void SetMainMenuImages(int scale_level)
         {
-            if (scale_level == 1)
+            if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL1X)
             {
                 mainMenuStrip.ImageScalingSize = new Size(16, 16);
                 SetMainMenuImageApp(imageListMainMenuApp1X);
                 SetMainMenuImageCommonProducts(imageListProducts1X);
                 SetMainMenuImageCommonRegistrationAndHelp(imageListRegistrationAndHelp1X);
             }
-            else if (scale_level == 2)
+            else if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL1DOT5X)
             {
                 mainMenuStrip.ImageScalingSize = new Size(24, 24);
                 SetMainMenuImageApp(imageListMainMenuApp1Dot5X);
                 SetMainMenuImageCommonProducts(imageListProducts1Dot5X);
                 SetMainMenuImageCommonRegistrationAndHelp(imageListRegistrationAndHelp1Dot5X);
             }
-            else if (scale_level == 3)
+            else if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL2X)
             {
                 mainMenuStrip.ImageScalingSize = new Size(32, 32);
                 SetMainMenuImageApp(imageListMainMenuApp2X);
@@ -233,7 +233,7 @@ namespace V2AConverter
         {
             this.menuItemOtherProducts.Image = imageList.Images[0];
 
-            if(CGTAppCommon2.GetInstance().GetProjectFlavor() == 1)
+            if(CGTAppCommon2.GetInstance().GetProjectFlavor() == CGTCommon3.GT_PROJECT_FLAVOR_JFY)
             {
                 this.menuItemOtherProducts.Image = imageList.Images[1];
             }
@@ -258,17 +258,17 @@ namespace V2AConverter
         {
             ImageList imageList = null;
 
-            if (scale_level == 1)
+            if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL1X)
             {
                 this.toolStripMain.ImageScalingSize = new Size(32, 32);
                 imageList = this.imageListToolBox1X;
             }
-            else if (scale_level == 2)
+            else if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL1DOT5X)
             {
                 this.toolStripMain.ImageScalingSize = new Size(48, 48);
                 imageList = this.imageListToolBox1Dot5X;
             }
-            else if (scale_level == 3)
+            else if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL2X)
             {
                 this.toolStripMain.ImageScalingSize = new Size(64, 64);
                 imageList = this.imageListToolBox2X;
@@ -295,17 +295,17 @@ namespace V2AConverter
         {
             ImageList imageList = null;
 
-            if (scale_level == 1)
+            if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL1X)
             {
                 this.contextMenuStripListViewFiles.ImageScalingSize = new Size(16, 16);
                 imageList = this.imageListContextMenuListViewFiles1X;
             }
-            else if (scale_level == 2)
+            else if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL1DOT5X)
             {
                 this.contextMenuStripListViewFiles.ImageScalingSize = new Size(24, 24);
                 imageList = this.imageListContextMenuListViewFiles1Dot5X;
             }
-            else if (scale_level == 3)
+            else if (scale_level == CGTCommon3.GT_DPI_SCALE_LEVEL2X)
             {
                 this.contextMenuStripListViewFiles.ImageScalingSize = new Size(32, 32);
                 imageList = this.imageListContextMenuListViewFiles2X;
@@ -737,12 +737,12 @@ namespace V2AConverter
         }
 
         /// <summary>
-        /// Flavor 1 uses FormRegisterGB and any other value uses FormRegister. Both are shown
+        /// The JFY flavor uses FormRegisterGB and any other value uses FormRegister. Both are shown
         /// modeless, so this returns at once, and the result is always 0.
         /// </summary>
         private int ActionRegistrationNow()
         {
-            if(CGTAppCommon2.GetInstance().GetProjectFlavor() == 1)
+            if(CGTAppCommon2.GetInstance().GetProjectFlavor() == CGTCommon3.GT_PROJECT_FLAVOR_JFY)
             {
                 FormRegisterGB frm = new FormRegisterGB();
                 frm.Show();

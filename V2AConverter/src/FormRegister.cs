@@ -12,14 +12,14 @@ namespace V2AConverter
         private void ReloadUI()
         {
             int nScale = RendaVik.CGTCommon3.GetDPIScaleLevel((Form)this);
-            if(1 == nScale)
+            if(RendaVik.CGTCommon3.GT_DPI_SCALE_LEVEL1X == nScale)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_cart32x32;
-            }else if(2 == nScale)
+            }else if(RendaVik.CGTCommon3.GT_DPI_SCALE_LEVEL1DOT5X == nScale)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_cart48x48;
             }
-            else if (3 == nScale)
+            else if (RendaVik.CGTCommon3.GT_DPI_SCALE_LEVEL2X == nScale)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_cart64x64;
             }else

@@ -401,15 +401,15 @@ namespace V2AConverter
         {
             int level = CGTCommon3.GetDPIScaleLevel(this);
 
-            if (level == 1)
+            if (level == CGTCommon3.GT_DPI_SCALE_LEVEL1X)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_coffe32x32;
             }
-            else if (level == 2)
+            else if (level == CGTCommon3.GT_DPI_SCALE_LEVEL1DOT5X)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_coffe48x48;
             }
-            else if (level == 3)
+            else if (level == CGTCommon3.GT_DPI_SCALE_LEVEL2X)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_coffe64x64;
             }
