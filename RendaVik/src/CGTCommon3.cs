@@ -696,13 +696,13 @@ namespace RendaVik
         public static string GetGBFromBytes(Int64 lSizeInBytes)
         {
             // 1610612736 bytes gives "1.50GB". N2 uses the current culture's separators.
-            double mul = (((double)lSizeInBytes * 1.0 / 1024) / 1024) / 1024;
+            double mul = ((lSizeInBytes * 1.0 / 1024) / 1024) / 1024;
             return String.Format("{0}GB", mul.ToString("N2"));
         }
 
         public static string GetMBFromBytes(Int64 lSizeInBytes)
         {
-            double mul = (((double)lSizeInBytes * 1.0 / 1024) / 1024);
+            double mul = ((lSizeInBytes * 1.0 / 1024) / 1024);
             // N0 shows a whole number with culture group separators: 1.4 MiB gives "1MB".
             return String.Format("{0}MB", mul.ToString("N0"));
         }

@@ -419,7 +419,7 @@ namespace RendaVik
                 // A null reply becomes "", which JObject.Parse rejects by throwing, so it ends in
                 // false like other errors.
                 JObject json = JObject.Parse(strJson ?? "");
-                int ResultCode = (int)(json.Value<int?>("ResultCode") ?? -1);
+                int ResultCode = json.Value<int?>("ResultCode") ?? -1;
                 if (ResultCode == GT_RESULT_CODE_SUCCESS) return true;
                 return false;
             }
@@ -435,7 +435,7 @@ namespace RendaVik
             {
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_SOFT_RUNLOG_END, dictParameters);
                 JObject json = JObject.Parse(strJson);
-                int ResultCode = (int)(json.Value<int?>("ResultCode") ?? -1);
+                int ResultCode = json.Value<int?>("ResultCode") ?? -1;
                 if (ResultCode == GT_RESULT_CODE_SUCCESS) return true;
                 return false;
             }
@@ -464,7 +464,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_GET_PRODUCT_GROUP_PRICE_INFO, paramters);
 
                 JObject json = JObject.Parse(strJson);
-                int result_code = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                int result_code = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 string result_message = json.Value<string>(KEY_RESULT_MESSAGE);
                 if (result_code == GT_RESULT_CODE_SUCCESS)
                 {
@@ -952,7 +952,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_SEND_PHONE_VALIDATE_CODE_SMS_LOGIN, paramters);
                 JObject json = JObject.Parse(strJson);
 
-                response.result_code = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                response.result_code = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 response.result_message = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 return response;
 
@@ -981,7 +981,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_SMS_LOGIN, paramters);
                 JObject json = JObject.Parse(strJson);
 
-                response.result_code = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                response.result_code = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 response.result_message = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 response.session_token = json.Value<string>(KEY_SESSION_TOKEN) ?? "";
                 return response;
@@ -1010,7 +1010,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_GET_WECHAT_USER_LOGIN_SESSION_CODE, paramters);
                 JObject json = JObject.Parse(strJson);
 
-                response.result_code = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                response.result_code = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 response.result_message = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 response.session_token= json.Value<string>(KEY_SESSION_TOKEN) ?? "";
                 return response;
@@ -1077,7 +1077,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_VOICE_CHANGER_ADD_JOB_TO_QUEUE_TEXT_TO_VOICE, paramters);
 
                 JObject json = JObject.Parse(strJson);
-                int result_code         = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                int result_code         = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 string result_message   = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 string job_object_id    = "";
                 if (result_code == GT_RESULT_CODE_SUCCESS)
@@ -1110,7 +1110,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_VOICE_CHANGER_ADD_JOB_TO_QUEUE_VOICE_CLONE, paramters);
 
                 JObject json = JObject.Parse(strJson);
-                int result_code         = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                int result_code         = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 string result_message   = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 string upload_url       = "";
                 string job_object_id    = "";
@@ -1145,9 +1145,9 @@ namespace RendaVik
                 JObject json = JObject.Parse(strJson);
 
                 CGTVoiceChangerGetJobStatusResponse response = new CGTVoiceChangerGetJobStatusResponse();
-                response.result_code        = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                response.result_code        = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 response.result_message     = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
-                response.status             = (int)(json.Value<int?>(KEY_STATUS) ?? -1);
+                response.status             = json.Value<int?>(KEY_STATUS) ?? -1;
                 response.priority           = json.Value<int?>(KEY_PRIORITY) ?? 0;
                 response.create_timestamp   = json.Value<long?>(KEY_CREATE_TIMESTAMP) ?? 0;
                 response.execute_timestamp  = json.Value<long?>(KEY_EXECUTE_TIMESTAMP) ?? 0;
@@ -1174,7 +1174,7 @@ namespace RendaVik
                 JObject json = JObject.Parse(strJson);
 
                 CGTVoiceChangerSetVoiceCloneJobStatusToReadyResponse response = new CGTVoiceChangerSetVoiceCloneJobStatusToReadyResponse();
-                response.result_code        = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                response.result_code        = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 response.result_message     = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 response.job_object_id      = json.Value<string>(KEY_JOB_OBJECT_ID) ?? "";
                 return response;
@@ -1198,7 +1198,7 @@ namespace RendaVik
                 JObject json = JObject.Parse(strJson);
 
                 CGTVoiceChangerGetJobOutputFileDownloadUrlResponse response = new CGTVoiceChangerGetJobOutputFileDownloadUrlResponse();
-                response.result_code        = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                response.result_code        = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 response.result_message     = json.Value<string>(KEY_RESULT_MESSAGE) ?? "";
                 response.filename           = json.Value<string>(KEY_FILENAME) ?? "";
                 response.url                = json.Value<string>(KEY_DOWNLOAD_URL) ?? "";
@@ -1281,7 +1281,7 @@ namespace RendaVik
                 string strJson = await ParseClient.Instance.CallCloudCodeFunctionAsync<string>(CLOUD_FUNCTION_NAME_VOICE_CHANGER_REFRESH_USER_JOB, paramters);
 
                 JObject json = JObject.Parse(strJson);
-                int result_code = (int)(json.Value<int?>(KEY_RESULT_CODE) ?? -1);
+                int result_code = json.Value<int?>(KEY_RESULT_CODE) ?? -1;
                 string result_message = json.Value<string>(KEY_RESULT_MESSAGE);
                 if (result_code == GT_RESULT_CODE_SUCCESS)
                 {

@@ -463,7 +463,7 @@ namespace V2AConverter
                 // Each file owns an equal slice of the total bar. Example: with 4 files, file
                 // index 1 at 50 percent gives 25 * 1 + 25 * 50 / 100 = 37. The value stays within
                 // 0..100 only while the position is below the count and progress is at most 100.
-                float f1pos = ((float)100) / _iConvertTotalCount;
+                float f1pos = 100f / _iConvertTotalCount;
                 int itotalProgress = (int)(f1pos * _iConvertCurrentPostion + f1pos * progress / 100);
 
                 this.progressBarTotalProgress.Value = itotalProgress;

@@ -11,7 +11,7 @@ namespace V2AConverter
         /// </summary>
         private void ReloadUI()
         {
-            int nScale = RendaVik.CGTCommon3.GetDPIScaleLevel((Form)this);
+            int nScale = RendaVik.CGTCommon3.GetDPIScaleLevel(this);
             if(RendaVik.CGTCommon3.GT_DPI_SCALE_LEVEL1X == nScale)
             {
                 buttonLove.Image = V2AConverter.Properties.Resources.icon_cart32x32;
