@@ -76,8 +76,7 @@ namespace RendaVik
         public static double ConvertDateTime2UnixTimeStamp(DateTime time)
         {
             var start = TimeZoneInfo.ConvertTimeFromUtc(new DateTime(1970, 1, 1), TimeZoneInfo.Local);
-            double d = (time - start).TotalSeconds;
-            return d;
+            return (time - start).TotalSeconds;
         }
 
         /// <summary>
@@ -87,13 +86,9 @@ namespace RendaVik
         /// <returns>DateTime</returns>
         public static DateTime ConvertUnixTimeStamp2DateTime(double d)
         {
-            DateTime time = System.DateTime.MinValue;
-
-            TimeZoneInfo tz = TimeZoneInfo.Local;
-
             // Inverse of ConvertDateTime2UnixTimeStamp: the result is local wall-clock time. Under
             // UTC+8, d = 10 gives 1970-01-01 08:00:10.
-            return TimeZoneInfo.ConvertTimeFromUtc(new DateTime(1970, 1, 1), tz).AddSeconds(d);
+            return TimeZoneInfo.ConvertTimeFromUtc(new DateTime(1970, 1, 1), TimeZoneInfo.Local).AddSeconds(d);
         }
 
         /// <summary>
@@ -152,9 +147,7 @@ namespace RendaVik
         /// </summary> 
         public static string GetAppExeFullFileName()
         {
-            string s = System.Windows.Forms.Application.ExecutablePath;//获取可执行文件的全路径。
-
-            return s;
+            return System.Windows.Forms.Application.ExecutablePath;//获取可执行文件的全路径。
 
         }
 
@@ -185,8 +178,7 @@ namespace RendaVik
         public static ulong GetDaysInTotalSeconds(ulong total_seconds)
         {
             // Integer division drops any part day: 90000 seconds gives 1.
-            ulong day = total_seconds / 60 / 60 / 24;
-            return day;
+            return total_seconds / 60 / 60 / 24;
         }
 
 
@@ -233,8 +225,7 @@ namespace RendaVik
         {
             int iDPI = GetDPI(contorl);
             // 144 dpi gives 1.5.
-            double scale = iDPI * 1.0 / 96;
-            return scale;
+            return iDPI * 1.0 / 96;
         }
 
         /// <summary>
@@ -325,9 +316,7 @@ namespace RendaVik
         public static int GetHoursInTotalSeconds(ulong total_seconds)
         {
             // Reduces modulo one day before dividing: 90061 gives 3661, which is hour 1.
-            int hour = (int)((total_seconds % (60 * 60 * 24)) / (60 * 60));
-
-            return hour;
+            return (int)((total_seconds % (60 * 60 * 24)) / (60 * 60));
         }
 
 
@@ -402,8 +391,7 @@ namespace RendaVik
         public static int GetMinituesInTotalSeconds(ulong total_seconds)
         {
             // 3725 % 3600 = 125, which is minute 2.
-            int minitues = (int)((total_seconds % (60 * 60)) / 60);
-            return minitues;
+            return (int)((total_seconds % (60 * 60)) / 60);
         }
         /// <summary>
         /// 获取用户Mydocment，比如C:\Users\user\Documents\
@@ -465,8 +453,7 @@ namespace RendaVik
         /// <returns></returns>
         public static bool IsFileExist(string strFileName)
         {
-            var result = File.Exists(strFileName);
-            return result;
+            return File.Exists(strFileName);
         }
 
         public static bool IsDirecotoryExist(string strPath)
@@ -555,12 +542,8 @@ namespace RendaVik
         /// <returns></returns>
         public static DateTime ConvertIntDateTime(double d)
         {
-            DateTime time = System.DateTime.MinValue;
-
-            TimeZoneInfo tz = TimeZoneInfo.Local;
-
             // Same rule as ConvertUnixTimeStamp2DateTime: the result is local wall-clock time.
-            return TimeZoneInfo.ConvertTimeFromUtc(new DateTime(1970, 1, 1), tz).AddSeconds(d);
+            return TimeZoneInfo.ConvertTimeFromUtc(new DateTime(1970, 1, 1), TimeZoneInfo.Local).AddSeconds(d);
         }
 
         public static int CreateLocalFolder(string strFolder)

@@ -21,9 +21,4 @@ namespace V2AConverter
         public double _doubleBeginTime;
         public double _doubleEndTime;
     }
-
-    public class CGTAudioTrack
-    {
-        public string full_filename;
-    }
 }

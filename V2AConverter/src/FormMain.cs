@@ -545,11 +545,6 @@ namespace V2AConverter
             item.SubItems.Add(strTaskInfo);
 
             this.listViewFiles.Items.Add(item);
-
-            CGTAudioTrack at = new()
-            {
-                full_filename = strFile
-            };
         }
 
         /// <summary>
@@ -616,12 +611,9 @@ namespace V2AConverter
                     // message.
                     if ((strPath != "") && (strFilename != ""))
                     {
-                        string strFullFile = strTmpFileName;
-                        string strExt2 = CGTCommon3.GetFileExtInFullFilename(strFullFile).ToLower();
-
                         CGTV2VTask task = new()
                         {
-                            _strFullFilename = strFullFile,
+                            _strFullFilename = strTmpFileName,
 
                             _listCutTask = new()
                         };
@@ -1479,8 +1471,7 @@ namespace V2AConverter
                     var strTmp = string.Format(CGTAppCommon2.GetInstance().GetLocalLanuageStringCommon("MsgFormat_Converting"), strTaskInfo, strSrcFileName, strDestFileNameForDisplay);
                     this.toolStripStatusLabel.Text = strTmp;
 
-                    int iRet = 0;
-                    iRet = await StartConvertVideoAsync(strSrcFullFileName, strOutputFolder, strDestFileNameWithoutExt, strOutputFormatExt, 0, end_time, arrayUserSelectedStreamIndex, iUserSelectedStreamCount, strAudioCodec, iAudioChannelCount, iAudioSampleRate, i64AudioBitRate);
+                    int iRet = await StartConvertVideoAsync(strSrcFullFileName, strOutputFolder, strDestFileNameWithoutExt, strOutputFormatExt, 0, end_time, arrayUserSelectedStreamIndex, iUserSelectedStreamCount, strAudioCodec, iAudioChannelCount, iAudioSampleRate, i64AudioBitRate);
                     if (iRet == 0)
                     {
                         var strResult1 = string.Format(CGTAppCommon2.GetInstance().GetLocalLanuageStringCommon("MsgFormat_ConvertSuccess"), strSrcFullFileName, strDestFileNameForDisplay);
@@ -1521,8 +1512,7 @@ namespace V2AConverter
                         var strTmp = string.Format(CGTAppCommon2.GetInstance().GetLocalLanuageStringCommon("MsgFormat_Converting"), strTaskInfo, strSrcFileName, strDestFileNameForDisplay);
                         this.toolStripStatusLabel.Text = strTmp;
 
-                        int iRet = 0;
-                        iRet = await StartConvertVideoAsync(strSrcFullFileName, strOutputFolder, strDestFileNameWithoutExt, strOutputFormatExt, part_converting_begin_time, part_converting_end_time, arrayUserSelectedStreamIndex, iUserSelectedStreamCount, strAudioCodec, iAudioChannelCount, iAudioSampleRate, i64AudioBitRate);
+                        int iRet = await StartConvertVideoAsync(strSrcFullFileName, strOutputFolder, strDestFileNameWithoutExt, strOutputFormatExt, part_converting_begin_time, part_converting_end_time, arrayUserSelectedStreamIndex, iUserSelectedStreamCount, strAudioCodec, iAudioChannelCount, iAudioSampleRate, i64AudioBitRate);
                         if (iRet == 0)
                         {
                             var strResult1 = string.Format(CGTAppCommon2.GetInstance().GetLocalLanuageStringCommon("MsgFormat_ConvertSuccess"), strSrcFullFileName, strDestFileNameForDisplay);
