@@ -934,83 +934,83 @@ namespace RendaVik
         //HelpFullUrl
         public string GetHelpFullUrl_MP3AudioRecorder()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_MP3AudioRecorder");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_MP3AudioRecorder");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
         public string GetHelpFullUrl_AudioEditor()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_AudioEditor");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_AudioEditor");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
         public string GetHelpFullUrl_AudioConverter()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_AudioConverter");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_AudioConverter");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
         public string GetHelpFullUrl_VoiceMonitor()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_VoiceMonitor");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_VoiceMonitor");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
         public string GetHelpFullUrl_ScreenRecorder()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_ScreenRecorder");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_ScreenRecorder");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
 
         public string GetHelpFullUrl_VideoConverter()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_VideoConverter");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_VideoConverter");
+            return this.GetHelpPageFullUrl(baseUrl);
            
         }
 
         public string GetHelpFullUrl_Video2AudioConverter()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_Video2AudioConverter");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_Video2AudioConverter");
+            return this.GetHelpPageFullUrl(baseUrl);
 
         }
 
 
         public string GetHelpFullUrl_CDRipper()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_CDRipper");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_CDRipper");
+            return this.GetHelpPageFullUrl(baseUrl);
 
         }
 
 
         public string GetHelpFullUrl_CDBurner()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_CDBurner");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_CDBurner");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
         public string GetHelpFullUrl_BDBurner()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_BDBurner");
-            return this.GetHelpPageFullUrl(full_url);            
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_BDBurner");
+            return this.GetHelpPageFullUrl(baseUrl);            
 
         }
 
         public string GetHelpFullUrl_VirtualAudioDevice()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_VirtualAudioDevice");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_VirtualAudioDevice");
+            return this.GetHelpPageFullUrl(baseUrl);
 
         }
 
 
         public string GetHelpFullUrl_VoiceChanger()
         {
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_VoiceChanger");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_VoiceChanger");
+            return this.GetHelpPageFullUrl(baseUrl);
 
         }
 
@@ -1018,8 +1018,8 @@ namespace RendaVik
         {
 
 
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_MixMicrophone");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_MixMicrophone");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
 
@@ -1027,16 +1027,16 @@ namespace RendaVik
         {
 
 
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_ThirdPlayer");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_ThirdPlayer");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
         public string GetHelpFullUrl_CompatibleDVDDevices()
         {
 
 
-            string full_url = this.GetLocalLanuageStringParent("BaseURL_Help_CompatibleDVDDevices");
-            return this.GetHelpPageFullUrl(full_url);
+            string baseUrl = this.GetLocalLanuageStringParent("BaseURL_Help_CompatibleDVDDevices");
+            return this.GetHelpPageFullUrl(baseUrl);
         }
 
 

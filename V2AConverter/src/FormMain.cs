@@ -291,7 +291,7 @@ namespace V2AConverter
         /// Levels 1 to 3 give 16, 24 and 32 pixels, and unknown levels use the 32-pixel list. Index
         /// 5 is the track-selection icon.
         /// </summary>
-        private void SetContextMenuHistroyImages(int scale_level)
+        private void SetContextMenuListViewFilesImages(int scale_level)
         {
             ImageList imageList = null;
 
@@ -335,7 +335,7 @@ namespace V2AConverter
 
             this.SetMainMenuImages(scale_level);
             this.SetToolboxImages(scale_level);
-            this.SetContextMenuHistroyImages(scale_level);
+            this.SetContextMenuListViewFilesImages(scale_level);
 
             double dpi_scale_ratio = CGTCommon3.GetDPIScaleRatio(this);
             this.columnHeaderFile.Width = (int)(150 * dpi_scale_ratio);
@@ -1746,7 +1746,7 @@ namespace V2AConverter
         }
         #endregion
 
-        #region HistroyButtons
+        #region ListViewFilesButtons
         private void buttonAdd_Click(object sender, EventArgs e)
         {
             this.ActionAddFile();
@@ -1809,7 +1809,7 @@ namespace V2AConverter
         }
         #endregion
 
-        #region HistroyMenu
+        #region ListViewFilesMenu
         private void toolStripMenuItemCutAndCrop_Click(object sender, EventArgs e)
         {
             this.ActionShowCutTaskManager();
